@@ -126,6 +126,7 @@ public class dpad : MonoBehaviour
 				}
 				else
 				{
+					spmaster.levelout = false;
 					joy = true;
 					xx = touch.position.x - 183f;
 					yy = touch.position.y - 180f;

@@ -77,6 +77,10 @@ public class ScriptTests
 		Assert.Equal((-33f, -10f), (dpad.xx, dpad.yy));
 		AssertAt(stick, 0.67f, 1.90f);
 		Assert.False(spmaster.levelout);
+		Touch(stick);
+		Touch(stick, 600, 100, 100, 100);
+		Assert.Equal((-65f, -55f), (dpad.xx, dpad.yy));
+		Assert.False(spmaster.levelout);
 	}
 
 	[Fact]
