@@ -6,8 +6,8 @@ public class missile : MonoBehaviour
 	public virtual void  Start ()
 	{
 		// Throws when no object has the Player tag, since FindWithTag then returns null.
-		GameObject rr = GameObject.FindWithTag("Player");
-		transform.rotation = rr.transform.rotation;
+		GameObject player = GameObject.FindWithTag("Player");
+		transform.rotation = player.transform.rotation;
 	}
 	
 	public virtual void  FixedUpdate ()
