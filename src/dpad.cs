@@ -36,7 +36,6 @@ public class dpad : MonoBehaviour
 		
 		// IF TWO TOUCH OR ONE TOUCH
 		Touch touch = default(Touch);
-		float movetext;
 		Vector3 pos;
 		if (Input.touchCount == 1)
 		{
@@ -66,13 +65,11 @@ public class dpad : MonoBehaviour
 					yy = Mathf.Clamp(yy, -55f, 55f);
 					// Pixels are scaled by 0.01 into local units, so a touch at x 230 gives an
 					// offset of 47 and moves the stick 0.47 to the right.
-					movetext = curx + xx * 0.0100f;
 					pos = transform.localPosition;
-					pos.x = movetext;
+					pos.x = curx + xx * 0.0100f;
 					transform.localPosition = pos;
-					movetext = cury + yy * 0.0100f;
 					pos = transform.localPosition;
-					pos.y = movetext;
+					pos.y = cury + yy * 0.0100f;
 					transform.localPosition = pos;
 					pos = transform.localPosition;
 					pos.z = 0;
@@ -100,13 +97,11 @@ public class dpad : MonoBehaviour
 					yy = touch.position.y - 180f;
 					xx = Mathf.Clamp(xx, -65f, 65f);
 					yy = Mathf.Clamp(yy, -55f, 55f);
-					movetext = curx + xx * 0.0100f;
 					pos = transform.localPosition;
-					pos.x = movetext;
+					pos.x = curx + xx * 0.0100f;
 					transform.localPosition = pos;
-					movetext = cury + yy * 0.0100f;
 					pos = transform.localPosition;
-					pos.y = movetext;
+					pos.y = cury + yy * 0.0100f;
 					transform.localPosition = pos;
 					pos = transform.localPosition;
 					pos.z = 0;
@@ -132,13 +127,11 @@ public class dpad : MonoBehaviour
 					yy = touch.position.y - 180f;
 					xx = Mathf.Clamp(xx, -65f, 65f);
 					yy = Mathf.Clamp(yy, -55f, 55f);
-					movetext = curx + xx * 0.0100f;
 					pos = transform.localPosition;
-					pos.x = movetext;
+					pos.x = curx + xx * 0.0100f;
 					transform.localPosition = pos;
-					movetext = cury + yy * 0.0100f;
 					pos = transform.localPosition;
-					pos.y = movetext;
+					pos.y = cury + yy * 0.0100f;
 					transform.localPosition = pos;
 					pos = transform.localPosition;
 					pos.z = 0;
@@ -154,13 +147,11 @@ public class dpad : MonoBehaviour
 			yy = 0;
 			down = false;
 			able = false;
-			movetext = curx;
 			pos = transform.localPosition;
-			pos.x = movetext;
+			pos.x = curx;
 			transform.localPosition = pos;
-			movetext = cury;
 			pos = transform.localPosition;
-			pos.y = movetext;
+			pos.y = cury;
 			transform.localPosition = pos;
 		}
 		if (Input.touchCount == 1)
@@ -173,13 +164,11 @@ public class dpad : MonoBehaviour
 			else
 			{
 				spmaster.levelout = true;
-				movetext = curx;
 				pos = transform.localPosition;
-				pos.x = movetext;
+				pos.x = curx;
 				transform.localPosition = pos;
-				movetext = cury;
 				pos = transform.localPosition;
-				pos.y = movetext;
+				pos.y = cury;
 				transform.localPosition = pos;
 			}
 		}
