@@ -8,7 +8,7 @@ public class showvariables2 : MonoBehaviour
 	{
 		// The tag search runs every frame, and the text stays unchanged while no SpaceCraft
 		// exists.
-		if ((bool) GameObject.FindWithTag("SpaceCraft"))
+		if (GameObject.FindWithTag("SpaceCraft"))
 		{
 			target = GameObject.FindWithTag("SpaceCraft");
 			guiText.text = "" + target.transform.eulerAngles;
